@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class Target : MonoBehaviour {
+
+	public bool isTouched;
+}

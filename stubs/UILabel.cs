@@ -1,0 +1,4 @@
+// Stand-in for NGUI's UILabel: a label that holds its text.
+using UnityEngine;
+
+public class UILabel : MonoBehaviour { public string text; }
