@@ -40,7 +40,6 @@ namespace UnityEngine
 	public class Component : Object
 	{
 		public GameObject gameObject;
-		public T GetComponent<T>() where T : Component { return gameObject.GetComponent<T>(); }
 		public bool CompareTag(string tag) { return gameObject.tag == tag; }
 	}
 
